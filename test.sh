@@ -1,4 +1,4 @@
-# Builds the launcher and tests its two jobs: the launch and the missing-runtime error.
+# Builds the launcher and tests its two jobs: the launch, and the error when the runtime or app folder is missing.
 set -e
 dotnet build src -o bin
 mkdir -p bin/runtime bin/app
