@@ -5,6 +5,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 internal static class DaldeliaLauncher
@@ -22,7 +23,7 @@ internal static class DaldeliaLauncher
         }
         var extra = "";
         foreach (var arg in args)
-            extra += " \"" + arg.Replace("\"", "") + "\"";
+            extra += " \"" + Regex.Replace(arg.Replace("\"", ""), @"\\+\z", "$0$0") + "\"";
         var info = new ProcessStartInfo(runtime, "\"" + app.TrimEnd('\\') + "\"" + extra);
         info.UseShellExecute = false;
         info.WorkingDirectory = baseDir;
